@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EltaRix.BOM.BLL;
-using EltaRix.BOM.DAL;
 using EltaRix.BOM.Entity;
 using EltaRix.BOM.Service;
 using EltaRix.BOM.Common;

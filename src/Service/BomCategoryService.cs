@@ -48,7 +48,7 @@ namespace EltaRix.BOM.Service
             // parse it; only the category name is quote-escaped.
             string sql = string.Format(@"update T_WMS_BOM_CATEGORY_MF set CATEGORY='{1}',EMP_NO='{2}',
                 EMP_TIME=to_date('{3}','yyyy-MM-dd hh24:mi:ss')   where category_id='{0}' ", 
-                entity.Category_ID, escapeSql(entity.Category),  entity.Emp_No,entity.Emp_Time);
+                entity.Category_ID, escapeSql(entity.Category),  entity.Emp_No,entity.Emp_Time.ToString("yyyy-MM-dd HH:mm:ss"));
             return DBCommons.ExecuteSql(sql);
 
         }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using EltaRix.DBCommon;
 using EltaRix.BOM.Entity;
-using EltaRix.BOM.DAL;
 
 namespace EltaRix.BOM.Service
 {
@@ -65,7 +64,7 @@ namespace EltaRix.BOM.Service
             ModelNumber='{1}',Category_ID='{2}',Category='{3}',
             EMP_NO='{4}',EMP_TIME=to_date('{5}','yyyy-MM-dd hh24:mi:ss')  
             where PartsName='{0}' ";
-            string strSQL = string.Format(sqlUpdate, Quote(entity.PartsName), Quote(entity.ModelNumber), Quote(entity.Category_ID), Quote(entity.Category), Quote(entity.Emp_No), Quote(entity.Emp_Time));
+            string strSQL = string.Format(sqlUpdate, Quote(entity.PartsName), Quote(entity.ModelNumber), Quote(entity.Category_ID), Quote(entity.Category), Quote(entity.Emp_No), Quote(entity.Emp_Time.ToString("yyyy-MM-dd HH:mm:ss")));
             return DBCommons.ExecuteSql(strSQL);
         }
 

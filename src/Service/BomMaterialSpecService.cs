@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using EltaRix.DBCommon;
-
-using EltaRix.BOM.IService;
 using EltaRix.BOM.Entity;
 
 namespace EltaRix.BOM.Service
@@ -63,7 +61,7 @@ namespace EltaRix.BOM.Service
             EMP_NO='{4}',EMP_TIME=to_date('{5}','yyyy-MM-dd hh24:mi:ss')  
             where LSID='{0}' ", entity.LSID,
             Quote(entity.Material_NO),Quote(entity.Material_Desc),Quote(entity.Material_Spec),
-            Quote(entity.Emp_No), entity.Emp_Time);
+            Quote(entity.Emp_No), entity.Emp_Time.ToString("yyyy-MM-dd HH:mm:ss"));
 
             // Returns the count that ExecuteSql reports for the update.
             return DBCommons.ExecuteSql(strSql);

@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmApplicationMateriaReport : DevExpress.XtraEditors.XtraForm { public FrmApplicationMateriaReport() { } } }

@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmBomCategoryAngleManage : DevExpress.XtraEditors.XtraForm { public FrmBomCategoryAngleManage() { } } }

@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmBomCategoryManage : DevExpress.XtraEditors.XtraForm { public FrmBomCategoryManage() { } } }

@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmBomCoordinateManage : DevExpress.XtraEditors.XtraForm { public FrmBomCoordinateManage() { } } }

@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmBomMaterialCategoryManage : DevExpress.XtraEditors.XtraForm { public FrmBomMaterialCategoryManage() { } } }

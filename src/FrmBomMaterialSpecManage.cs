@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmBomMaterialSpecManage : DevExpress.XtraEditors.XtraForm { public FrmBomMaterialSpecManage() { } } }

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using EltaRix.BOM.Service;
+
+namespace EltaRix.BOM
+{
+    public partial class FrmBomReverselyAngleManage : DevExpress.XtraEditors.XtraForm
+    {
+        BomReverselyAngleService raService = new BomReverselyAngleService();
+
+        public FrmBomReverselyAngleManage()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmBomReverselyAngleManage_Load(object sender, EventArgs e)
+        {
+            toQuery();
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            toQuery();
+        }
+
+        private void toQuery()
+        {
+            try
+            {
+                this.gridControl1.DataSource = raService.getReverselyAngleList(this.txtMaterialNO.Text.Trim(), this.txtMaterialType.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                Common.MessageDxUtil.ShowError(ex.Message);
+            }
+        }
+
+        private void gridView1_RowClick(object sender, RowClickEventArgs e)
+        {
+            DataRow row = this.gridView1.GetFocusedDataRow();
+            if (row == null) return;
+            this.txtMaterialNO.Text = row["MATERIAL_NO"].ToString();
+            this.txtMaterialType.Text = row["MATERIAL_TYPE"].ToString();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            FrmBomReverselyAngleEdit frm = new FrmBomReverselyAngleEdit();
+            if (frm.ShowDialog() == DialogResult.OK) toQuery();
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            DataRow row = this.gridView1.GetFocusedDataRow();
+            if (row == null)
+            {
+                Common.MessageDxUtil.ShowError("请选择要修改的记录！");
+                return;
+            }
+            FrmBomReverselyAngleEdit frm = new FrmBomReverselyAngleEdit(row["REVERSELY_ANGLE_ID"].ToString());
+            if (frm.ShowDialog() == DialogResult.OK) toQuery();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            DataRow row = this.gridView1.GetFocusedDataRow();
+            if (row == null)
+            {
+                Common.MessageDxUtil.ShowError("请选择要删除的记录！");
+                return;
+            }
+            try
+            {
+                if (raService.delReverselyAngleById(Convert.ToInt32(row["REVERSELY_ANGLE_ID"])) <= 0)
+                {
+                    Common.MessageDxUtil.ShowError("删除失败");
+                    return;
+                }
+                Common.MessageDxUtil.ShowTips("删除成功");
+                toQuery();
+            }
+            catch (Exception ex)
+            {
+                Common.MessageDxUtil.ShowError(ex.Message);
+            }
+        }
+    }
+}

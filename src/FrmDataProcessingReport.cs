@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmDataProcessingReport : DevExpress.XtraEditors.XtraForm { public FrmDataProcessingReport() { } } }

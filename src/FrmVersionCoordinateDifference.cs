@@ -1,0 +1,1 @@
+namespace EltaRix.BOM { public partial class FrmVersionCoordinateDifference : DevExpress.XtraEditors.XtraForm { public FrmVersionCoordinateDifference() { } } }
