@@ -14,6 +14,8 @@ namespace EltaRix.BOM.Tests
     /// <summary>Drives the screens as a user does: a UI thread, Form1's buttons, the modal boxes.</summary>
     public static class UI
     {
+        private static int clicks;
+
         /// <summary>Runs a test body on its own STA thread and closes every form it left open.</summary>
         public static void Run(Action body)
         {
@@ -24,6 +26,8 @@ namespace EltaRix.BOM.Tests
                 catch (Exception ex) { error = ex; }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             });
+            // A culture whose date format is not yyyy-MM-dd, as on many desks.
+            thread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
@@ -55,6 +59,7 @@ namespace EltaRix.BOM.Tests
         /// </summary>
         public static List<string> Click(Form form, string button, Action<Form> onDialog = null)
         {
+            int depth = ++clicks;
             List<string> messages = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
             List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
@@ -65,6 +70,8 @@ namespace EltaRix.BOM.Tests
                 timers.Add(timer);
                 timer.Tick += (s, e) =>
                 {
+                    // Only the innermost click handles the forms that show.
+                    if (depth != clicks) return;
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!dialog.Modal || !dialog.Visible || !handled.Add(dialog)) continue;
@@ -81,8 +88,15 @@ namespace EltaRix.BOM.Tests
                 timer.Start();
             };
             arm();
-            Get<Button>(form, button).PerformClick();
-            timers.ForEach(t => t.Dispose());
+            try
+            {
+                Get<Button>(form, button).PerformClick();
+            }
+            finally
+            {
+                clicks--;
+                timers.ForEach(t => t.Dispose());
+            }
             return messages;
         }
 
@@ -103,6 +117,12 @@ namespace EltaRix.BOM.Tests
         public static DataTable Sql(string sql)
         {
             return DBCommons.GetDataTable(sql);
+        }
+
+        /// <summary>Empties the tables that a test reads.</summary>
+        public static void Clear(params string[] tables)
+        {
+            foreach (string table in tables) DBCommons.ExecuteSql("delete from " + table);
         }
     }
 }
