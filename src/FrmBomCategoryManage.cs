@@ -46,93 +46,39 @@ namespace EltaRix.BOM
         private void btnAdd_Click(object sender, EventArgs e)
         {
             string category = this.txtCategory.Text.Trim();
-            if (string.IsNullOrEmpty(category))
+            if (Common.FormHelper.Execute("添加", () =>
             {
-                Common.MessageDxUtil.ShowError("请输入分类！");
-                return;
-            }
-            try
-            {
+                if (string.IsNullOrEmpty(category)) return Common.FormHelper.Refuse("请输入分类！");
                 // 分类名称为表主键，不可重复
-                if (categoryService.getCategoryInfoByName(category) != null)
-                {
-                    Common.MessageDxUtil.ShowError("分类已存在！");
-                    return;
-                }
+                if (categoryService.getCategoryInfoByName(category) != null) return Common.FormHelper.Refuse("分类已存在！");
                 BomCategoryMFEntity entity = new BomCategoryMFEntity();
                 entity.Category_ID = BaseService.getKeyID("T_WMS_BOM_CATEGORY_MF");
                 entity.Category = category;
                 entity.Emp_No = BaseService.getUserID();
                 entity.Emp_Time = BaseService.getServerDataTime();
-                if (categoryService.AddDomain(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("添加失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("添加成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+                return categoryService.AddDomain(entity);
+            })) toQuery();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "修改");
+            string category = this.txtCategory.Text.Trim();
+            if (row != null && Common.FormHelper.Execute("修改", () =>
             {
-                Common.MessageDxUtil.ShowError("请选择要修改的记录！");
-                return;
-            }
-            if (string.IsNullOrEmpty(this.txtCategory.Text.Trim()))
-            {
-                Common.MessageDxUtil.ShowError("请输入分类！");
-                return;
-            }
-            try
-            {
+                if (string.IsNullOrEmpty(category)) return Common.FormHelper.Refuse("请输入分类！");
                 BomCategoryMFEntity entity = categoryService.getCategoryInfo(Convert.ToInt32(row["CATEGORY_ID"]));
-                entity.Category = this.txtCategory.Text.Trim();
+                entity.Category = category;
                 entity.Emp_No = BaseService.getUserID();
                 entity.Emp_Time = BaseService.getServerDataTime();
-                if (categoryService.upCategoryInfoByID(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("修改失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("修改成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+                return categoryService.upCategoryInfoByID(entity);
+            })) toQuery();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
-            {
-                Common.MessageDxUtil.ShowError("请选择要删除的记录！");
-                return;
-            }
-            try
-            {
-                if (categoryService.delCategoryByID(Convert.ToInt32(row["CATEGORY_ID"])) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("删除失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("删除成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "删除");
+            if (row != null && Common.FormHelper.Execute("删除", () => categoryService.delCategoryByID(Convert.ToInt32(row["CATEGORY_ID"])))) toQuery();
         }
     }
 }

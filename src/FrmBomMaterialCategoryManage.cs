@@ -33,8 +33,12 @@ namespace EltaRix.BOM
                 string categoryId = "";
                 if (!string.IsNullOrEmpty(this.txtCategory.Text.Trim()))
                 {
-                    BomCategoryMFEntity category = getCategory();
-                    if (category == null) return;
+                    BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
+                    if (category == null)
+                    {
+                        Common.MessageDxUtil.ShowError("请输入已有的分类！");
+                        return;
+                    }
                     categoryId = category.Category_ID.ToString();
                 }
                 this.gridControl1.DataSource = materialCategoryService.getMaterialCategoryList(categoryId, this.txtPartsName.Text.Trim());
@@ -43,16 +47,6 @@ namespace EltaRix.BOM
             {
                 Common.MessageDxUtil.ShowError(ex.Message);
             }
-        }
-
-        /// <summary>
-        /// 按名称取已有的分类，没有则提示并返回 null
-        /// </summary>
-        private BomCategoryMFEntity getCategory()
-        {
-            BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
-            if (category == null) Common.MessageDxUtil.ShowError("请输入已有的分类！");
-            return category;
         }
 
         private void gridView1_RowClick(object sender, RowClickEventArgs e)
@@ -66,65 +60,38 @@ namespace EltaRix.BOM
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.txtPartsName.Text.Trim()))
+            string partsName = this.txtPartsName.Text.Trim();
+            if (Common.FormHelper.Execute("添加", () =>
             {
-                Common.MessageDxUtil.ShowError("请输入配件号！");
-                return;
-            }
-            try
-            {
-                if (materialCategoryService.getMaterialCategoryInfoByPartsName(this.txtPartsName.Text.Trim()) != null)
-                {
-                    Common.MessageDxUtil.ShowError("配件号已存在！");
-                    return;
-                }
-                BomMaterialCategoryEntity entity = getEntity(this.txtPartsName.Text.Trim());
-                if (entity == null) return;
-                if (materialCategoryService.AddDomain(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("添加失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("添加成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+                if (string.IsNullOrEmpty(partsName)) return Common.FormHelper.Refuse("请输入配件号！");
+                if (materialCategoryService.getMaterialCategoryInfoByPartsName(partsName) != null) return Common.FormHelper.Refuse("配件号已存在！");
+                BomMaterialCategoryEntity entity = getEntity(partsName);
+                return entity == null ? -1 : materialCategoryService.AddDomain(entity);
+            })) toQuery();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "修改");
+            // 配件号为修改条件，不随输入改变
+            if (row != null && Common.FormHelper.Execute("修改", () =>
             {
-                Common.MessageDxUtil.ShowError("请选择要修改的记录！");
-                return;
-            }
-            try
-            {
-                // 配件号为修改条件，不随输入改变
                 BomMaterialCategoryEntity entity = getEntity(row["PARTSNAME"].ToString());
-                if (entity == null) return;
-                if (materialCategoryService.upMaterialCategoryInfoByPartsName(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("修改失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("修改成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+                return entity == null ? -1 : materialCategoryService.upMaterialCategoryInfoByPartsName(entity);
+            })) toQuery();
         }
 
+        /// <summary>
+        /// 界面输入的实体；分类须为已有分类，否则提示并返回 null
+        /// </summary>
         private BomMaterialCategoryEntity getEntity(string partsName)
         {
-            BomCategoryMFEntity category = getCategory();
-            if (category == null) return null;
+            BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
+            if (category == null)
+            {
+                Common.MessageDxUtil.ShowError("请输入已有的分类！");
+                return null;
+            }
             BomMaterialCategoryEntity entity = new BomMaterialCategoryEntity();
             entity.PartsName = partsName;
             entity.ModelNumber = this.txtModelNumber.Text.Trim();
@@ -137,26 +104,8 @@ namespace EltaRix.BOM
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
-            {
-                Common.MessageDxUtil.ShowError("请选择要删除的记录！");
-                return;
-            }
-            try
-            {
-                if (materialCategoryService.delMaterialCategoryBypartsName(row["PARTSNAME"].ToString()) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("删除失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("删除成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "删除");
+            if (row != null && Common.FormHelper.Execute("删除", () => materialCategoryService.delMaterialCategoryBypartsName(row["PARTSNAME"].ToString()))) toQuery();
         }
     }
 }

@@ -48,66 +48,27 @@ namespace EltaRix.BOM
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!checkNull()) return;
-            try
+            if (Common.FormHelper.Execute("添加", () =>
             {
-                if (specService.getMaterialSpecInfoByNo(this.txtMaterialNO.Text.Trim()) != null)
-                {
-                    Common.MessageDxUtil.ShowError("物料编码已存在！");
-                    return;
-                }
+                if (string.IsNullOrEmpty(this.txtMaterialNO.Text.Trim())) return Common.FormHelper.Refuse("请输入物料编码！");
+                if (specService.getMaterialSpecInfoByNo(this.txtMaterialNO.Text.Trim()) != null) return Common.FormHelper.Refuse("物料编码已存在！");
                 BomMaterialSpecEntity entity = new BomMaterialSpecEntity();
                 entity.LSID = BaseService.getKeyID("T_WMS_BOM_MATERIAL_SPEC");
                 setEntity(entity);
-                if (specService.AddDomain(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("添加失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("添加成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+                return specService.AddDomain(entity);
+            })) toQuery();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "修改");
+            if (row != null && Common.FormHelper.Execute("修改", () =>
             {
-                Common.MessageDxUtil.ShowError("请选择要修改的记录！");
-                return;
-            }
-            if (!checkNull()) return;
-            try
-            {
+                if (string.IsNullOrEmpty(this.txtMaterialNO.Text.Trim())) return Common.FormHelper.Refuse("请输入物料编码！");
                 BomMaterialSpecEntity entity = specService.getMaterialSpecInfoByLsid(Convert.ToInt32(row["LSID"]));
                 setEntity(entity);
-                if (specService.upMaterialSpecInfoByLsid(entity) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("修改失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("修改成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
-        }
-
-        private bool checkNull()
-        {
-            if (string.IsNullOrEmpty(this.txtMaterialNO.Text.Trim()))
-            {
-                Common.MessageDxUtil.ShowError("请输入物料编码！");
-                return false;
-            }
-            return true;
+                return specService.upMaterialSpecInfoByLsid(entity);
+            })) toQuery();
         }
 
         private void setEntity(BomMaterialSpecEntity entity)
@@ -121,26 +82,8 @@ namespace EltaRix.BOM
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
-            {
-                Common.MessageDxUtil.ShowError("请选择要删除的记录！");
-                return;
-            }
-            try
-            {
-                if (specService.delMaterialSpecByLsid(Convert.ToInt32(row["LSID"])) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("删除失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("删除成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "删除");
+            if (row != null && Common.FormHelper.Execute("删除", () => specService.delMaterialSpecByLsid(Convert.ToInt32(row["LSID"])))) toQuery();
         }
     }
 }

@@ -53,38 +53,16 @@ namespace EltaRix.BOM
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
-            {
-                Common.MessageDxUtil.ShowError("请选择要修改的记录！");
-                return;
-            }
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "修改");
+            if (row == null) return;
             FrmBomReverselyAngleEdit frm = new FrmBomReverselyAngleEdit(row["REVERSELY_ANGLE_ID"].ToString());
             if (frm.ShowDialog() == DialogResult.OK) toQuery();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            DataRow row = this.gridView1.GetFocusedDataRow();
-            if (row == null)
-            {
-                Common.MessageDxUtil.ShowError("请选择要删除的记录！");
-                return;
-            }
-            try
-            {
-                if (raService.delReverselyAngleById(Convert.ToInt32(row["REVERSELY_ANGLE_ID"])) <= 0)
-                {
-                    Common.MessageDxUtil.ShowError("删除失败");
-                    return;
-                }
-                Common.MessageDxUtil.ShowTips("删除成功");
-                toQuery();
-            }
-            catch (Exception ex)
-            {
-                Common.MessageDxUtil.ShowError(ex.Message);
-            }
+            DataRow row = Common.FormHelper.SelectedRow(this.gridView1, "删除");
+            if (row != null && Common.FormHelper.Execute("删除", () => raService.delReverselyAngleById(Convert.ToInt32(row["REVERSELY_ANGLE_ID"])))) toQuery();
         }
     }
 }
