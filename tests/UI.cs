@@ -59,6 +59,12 @@ namespace EltaRix.BOM.Tests
         /// </summary>
         public static List<string> Click(Form form, string button, Action<Form> onDialog = null)
         {
+            return Do(() => Get<Button>(form, button).PerformClick(), onDialog);
+        }
+
+        /// <summary>Runs an action as Click does, handling the modal forms that it shows.</summary>
+        public static List<string> Do(Action action, Action<Form> onDialog = null)
+        {
             int depth = ++clicks;
             List<string> messages = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
@@ -90,7 +96,7 @@ namespace EltaRix.BOM.Tests
             arm();
             try
             {
-                Get<Button>(form, button).PerformClick();
+                action();
             }
             finally
             {
@@ -98,6 +104,13 @@ namespace EltaRix.BOM.Tests
                 timers.ForEach(t => t.Dispose());
             }
             return messages;
+        }
+
+        /// <summary>Types a path into a file dialog and accepts it.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dialog.AcceptButton.PerformClick();
         }
 
         /// <summary>Clicks a grid row as the mouse does.</summary>

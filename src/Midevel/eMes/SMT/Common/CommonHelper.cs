@@ -215,6 +215,37 @@ namespace Midevel.eMes.SMT.Common
         }
 
         /// <summary>
+        /// 读取Excel第一个工作表：首行为列名，其余行为数据（均为文本）
+        /// </summary>
+        public static DataTable ExcelToDataTable(string strExcelFileName)
+        {
+            DataTable dt = new DataTable();
+            using (FileStream file = new FileStream(strExcelFileName, FileMode.Open, FileAccess.Read))
+            {
+                ISheet sheet = WorkbookFactory.Create(file).GetSheetAt(0);
+                DataFormatter formatter = new DataFormatter();
+                IRow headerRow = sheet.GetRow(0);
+                if (headerRow == null) return dt;
+                foreach (ICell cell in headerRow.Cells)
+                {
+                    dt.Columns.Add(formatter.FormatCellValue(cell).Trim());
+                }
+                for (int i = 1; i <= sheet.LastRowNum; i++)
+                {
+                    IRow row = sheet.GetRow(i);
+                    if (row == null) continue;
+                    DataRow dr = dt.NewRow();
+                    for (int j = 0; j < dt.Columns.Count; j++)
+                    {
+                        dr[j] = formatter.FormatCellValue(row.GetCell(headerRow.Cells[j].ColumnIndex)).Trim();
+                    }
+                    dt.Rows.Add(dr);
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
         /// data->model
         /// </summary>
         public List<T> FillModel(DataTable dt)

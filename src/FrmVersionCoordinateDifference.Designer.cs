@@ -1,0 +1,69 @@
+namespace EltaRix.BOM
+{
+    partial class FrmVersionCoordinateDifference
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.txtVerNo1 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.txtVerNo2 = new DevExpress.XtraEditors.TextEdit();
+            this.btnQuery = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.panelControl1.Controls.Add(this.labelControl1);
+            this.panelControl1.Controls.Add(this.txtVerNo1);
+            this.panelControl1.Controls.Add(this.labelControl2);
+            this.panelControl1.Controls.Add(this.txtVerNo2);
+            this.panelControl1.Controls.Add(this.btnQuery);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Size = new System.Drawing.Size(760, 92);
+            this.labelControl1.Location = new System.Drawing.Point(20, 21);
+            this.labelControl1.Text = "版本一：";
+            this.txtVerNo1.Location = new System.Drawing.Point(95, 18);
+            this.txtVerNo1.Size = new System.Drawing.Size(150, 20);
+            this.labelControl2.Location = new System.Drawing.Point(270, 21);
+            this.labelControl2.Text = "版本二：";
+            this.txtVerNo2.Location = new System.Drawing.Point(345, 18);
+            this.txtVerNo2.Size = new System.Drawing.Size(150, 20);
+            this.btnQuery.Location = new System.Drawing.Point(20, 52);
+            this.btnQuery.Text = "对比";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.MainView = this.gridView1;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 480);
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.panelControl1);
+            this.Name = "FrmVersionCoordinateDifference";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "版本坐标差异";
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.TextEdit txtVerNo1;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.TextEdit txtVerNo2;
+        private DevExpress.XtraEditors.SimpleButton btnQuery;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+    }
+}
