@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using Midevel.eMes.SMT.Common;
 
 namespace EltaRix.BOM.Common
 {
@@ -50,6 +52,21 @@ namespace EltaRix.BOM.Common
                 MessageDxUtil.ShowError(ex.Message);
                 return false;
             }
+        }
+    
+        /// <summary>
+        /// 导出表格数据到所选的 Excel 文件
+        /// </summary>
+        public static void Export(DataTable dt)
+        {
+            if (dt == null || dt.Rows.Count == 0)
+            {
+                MessageDxUtil.ShowError("没有可导出的数据！");
+                return;
+            }
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = CommonHelper.ExcelFilter;
+            if (dialog.ShowDialog() == DialogResult.OK) CommonHelper.DataTableToExcel(dt, dialog.FileName);
         }
     }
 }

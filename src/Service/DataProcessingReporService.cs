@@ -86,6 +86,22 @@ namespace EltaRix.BOM.Service
         }
 
         /// <summary>
+        /// 程序料：产品有效BOM中 '00' 以外的物料，及其描述、规格、分类、反向角度
+        /// </summary>
+        public DataTable getApplicationMaterialList(string itemCd)
+        {
+            string sql = @"select b.cbd_item_code, b.cbd_point, c.material_desc, c.material_spec, e.category, d.reversely_angle
+                from t_co_bom a
+                join t_co_bom_detail b on a.cb_bomid = b.cb_bomid and b.cbd_part_code <> '00'
+                left join t_wms_bom_material_spec c on b.cbd_item_code = c.material_no
+                left join t_wms_bom_reversely_angle d on b.cbd_item_code = d.material_no
+                left join t_wms_bom_material_category e on b.cbd_item_code = e.partsname
+                where a.cb_status = 'Y' and a.cb_item_code = :itemCd
+                order by b.cbd_item_code";
+            return DBCommons.GetDataTable(sql, new Oracle.ManagedDataAccess.Client.OracleParameter("itemCd", itemCd));
+        }
+
+        /// <summary>
         /// Doubles single quotes so a value stays inside its quoted SQL literal; null passes
         /// through and string.Format then writes it as empty.
         /// </summary>
