@@ -42,6 +42,7 @@ namespace EltaRix.BOM.Tests
                 UI.Clear("T_WMS_BOM_CATEGORY_MF", "T_WMS_BOM_MATERIAL_CATEGORY");
                 UI.Sql("insert into T_WMS_BOM_CATEGORY_MF (CATEGORY_ID, CATEGORY) values (7, 'IC'), (8, 'CAP')");
                 FrmBomMaterialCategoryManage frm = UI.Open<FrmBomMaterialCategoryManage>("btnFrmBomMaterialCategoryManage");
+                Assert.Equal(new[] { "请输入配件号！" }, UI.Click(frm, "btnAdd"));
                 UI.Type(frm, "txtPartsName", "P-1");
                 UI.Type(frm, "txtCategory", "NONE");
                 Assert.Equal(new[] { "请输入已有的分类！" }, UI.Click(frm, "btnAdd"));
