@@ -33,12 +33,8 @@ namespace EltaRix.BOM
                 string categoryId = "";
                 if (!string.IsNullOrEmpty(this.txtCategory.Text.Trim()))
                 {
-                    BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
-                    if (category == null)
-                    {
-                        Common.MessageDxUtil.ShowError("请输入已有的分类！");
-                        return;
-                    }
+                    BomCategoryMFEntity category = getCategory();
+                    if (category == null) return;
                     categoryId = category.Category_ID.ToString();
                 }
                 this.gridControl1.DataSource = materialCategoryService.getMaterialCategoryList(categoryId, this.txtPartsName.Text.Trim());
@@ -82,16 +78,22 @@ namespace EltaRix.BOM
         }
 
         /// <summary>
-        /// 界面输入的实体；分类须为已有分类，否则提示并返回 null
+        /// 按名称取已有的分类，没有则提示并返回 null
+        /// </summary>
+        private BomCategoryMFEntity getCategory()
+        {
+            BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
+            if (category == null) Common.MessageDxUtil.ShowError("请输入已有的分类！");
+            return category;
+        }
+
+        /// <summary>
+        /// 界面输入的实体；分类须为已有分类，否则返回 null
         /// </summary>
         private BomMaterialCategoryEntity getEntity(string partsName)
         {
-            BomCategoryMFEntity category = categoryService.getCategoryInfoByName(this.txtCategory.Text.Trim());
-            if (category == null)
-            {
-                Common.MessageDxUtil.ShowError("请输入已有的分类！");
-                return null;
-            }
+            BomCategoryMFEntity category = getCategory();
+            if (category == null) return null;
             BomMaterialCategoryEntity entity = new BomMaterialCategoryEntity();
             entity.PartsName = partsName;
             entity.ModelNumber = this.txtModelNumber.Text.Trim();
