@@ -1,4 +1,6 @@
 using System.Data;
+using EltaRix.BOM.Entity;
+using EltaRix.BOM.Service;
 using Xunit;
 
 namespace EltaRix.BOM.Tests
@@ -27,6 +29,12 @@ namespace EltaRix.BOM.Tests
                 UI.Type(frm, "txtCategory", "IC'2");
                 Assert.Equal(new[] { "修改成功" }, UI.Click(frm, "btnEdit"));
                 Assert.Equal("IC'2", one(UI.Sql("select * from T_WMS_BOM_CATEGORY_MF"), "CATEGORY"));
+                // An operator name with a quote, as the OS may give it.
+                BomCategoryService service = new BomCategoryService();
+                BomCategoryMFEntity entity = service.getCategoryInfo(System.Convert.ToInt32(UI.Grid(frm).Rows[0]["CATEGORY_ID"]));
+                entity.Emp_No = "O'Neil";
+                Assert.Equal(1, service.upCategoryInfoByID(entity));
+                Assert.Equal("O'Neil", one(UI.Sql("select * from T_WMS_BOM_CATEGORY_MF"), "EMP_NO"));
 
                 UI.ClickRow(frm, 0);
                 Assert.Equal(new[] { "删除成功" }, UI.Click(frm, "btnDelete"));

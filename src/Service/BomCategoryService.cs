@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using EltaRix.DBCommon;
 using EltaRix.BOM.Entity;
+using Oracle.ManagedDataAccess.Client;
 
 namespace EltaRix.BOM.Service
 {
@@ -45,11 +46,11 @@ namespace EltaRix.BOM.Service
         public int upCategoryInfoByID(BomCategoryMFEntity entity)
         {
             // Emp_Time is passed as text and must be in yyyy-MM-dd HH:mm:ss form for to_date to
-            // parse it; only the category name is quote-escaped.
-            string sql = string.Format(@"update T_WMS_BOM_CATEGORY_MF set CATEGORY='{1}',EMP_NO='{2}',
-                EMP_TIME=to_date('{3}','yyyy-MM-dd hh24:mi:ss')   where category_id='{0}' ", 
-                entity.Category_ID, escapeSql(entity.Category),  entity.Emp_No,entity.Emp_Time.ToString("yyyy-MM-dd HH:mm:ss"));
-            return DBCommons.ExecuteSql(sql);
+            // parse it; every value is a parameter.
+            string sql = @"update T_WMS_BOM_CATEGORY_MF set CATEGORY=:category,EMP_NO=:empNo,
+                EMP_TIME=to_date(:empTime,'yyyy-MM-dd hh24:mi:ss')   where category_id=:categoryId ";
+            return DBCommons.ExecuteSql(sql, new OracleParameter("category", entity.Category), new OracleParameter("empNo", entity.Emp_No),
+                new OracleParameter("empTime", entity.Emp_Time.ToString("yyyy-MM-dd HH:mm:ss")), new OracleParameter("categoryId", entity.Category_ID));
 
         }
         /// <summary>
