@@ -248,7 +248,7 @@ namespace Midevel.eMes.SMT.Common
         /// <summary>
         /// data->model
         /// </summary>
-        public List<T> FillModel(DataTable dt)
+        public List<T> FillModel<T>(DataTable dt) where T : new()
         {
             // An empty or null table yields null rather than an empty list, so callers must check
             // for null.
@@ -294,9 +294,8 @@ namespace Midevel.eMes.SMT.Common
 
             foreach (PropertyInfo propertyInfo in propertyInfoList)
             {
-                // Nullable property types cannot be used directly as DataColumn types, so a list
-                // type with a Nullable property throws here.
-                dt.Columns.Add(new DataColumn(propertyInfo.Name, propertyInfo.PropertyType));
+                // A DataColumn cannot take a Nullable type, so its underlying type is used.
+                dt.Columns.Add(new DataColumn(propertyInfo.Name, Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType));
             }
 
             foreach (T model in modelList)
@@ -304,9 +303,8 @@ namespace Midevel.eMes.SMT.Common
                 DataRow dr = dt.NewRow();
                 foreach (PropertyInfo propertyInfo in typeof(T).GetProperties())
                 {
-                    // A null property value is stored as a null reference rather than
-                    // DBNull.Value.
-                    dr[propertyInfo.Name] = propertyInfo.GetValue(model, null);
+                    // A null property value is stored as DBNull.Value.
+                    dr[propertyInfo.Name] = propertyInfo.GetValue(model, null) ?? DBNull.Value;
                 }
                 dt.Rows.Add(dr);
             }
