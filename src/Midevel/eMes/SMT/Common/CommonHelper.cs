@@ -6,7 +6,6 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Reflection;
-using NPOI.SS.Formula.Functions;
 using EltaRix.BOM.Common;
 
 
@@ -30,8 +29,6 @@ namespace Midevel.eMes.SMT.Common
             {
                 if (extensionName.Equals(".xlsx"))
                 {
-                    DataTable dtSource = dt;
-
                     XSSFWorkbook xsswb;
                     xsswb = new XSSFWorkbook();
                     ISheet sheet = xsswb.CreateSheet("Sheet1");
@@ -47,43 +44,43 @@ namespace Midevel.eMes.SMT.Common
                     font.Boldweight = (short)FontBoldWeight.Bold;
                     style.SetFont(font);
 
-                    int rowIndex = 0;
+                    int columnCount = 0;
                     IRow headerRow = sheet.CreateRow(0);
 
                     #region 表头及样式
-                    foreach (DataColumn column in dtSource.Columns)
+                    foreach (DataColumn column in dt.Columns)
                     {
 
-                        ICell headerCell = headerRow.CreateCell(rowIndex);
+                        ICell headerCell = headerRow.CreateCell(columnCount);
                         headerCell.SetCellValue(column.ColumnName);
                         headerCell.CellStyle = style;
-                        rowIndex++;
+                        columnCount++;
                     }
                     #endregion
 
                     #region 列头及样式
-                    ICellStyle headStyle = xsswb.CreateCellStyle();
+                    ICellStyle dataStyle = xsswb.CreateCellStyle();
                     // The "@" format marks data cells as text, matching the string values written
                     // below, so Excel keeps leading zeros and long codes as typed.
-                    headStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("@");
-                    headStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;//下边框      
-                    headStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;//左边框      
-                    headStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;//右边框      
-                    headStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;//上边框      
+                    dataStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("@");
+                    dataStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;//下边框      
+                    dataStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;//左边框      
+                    dataStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;//右边框      
+                    dataStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;//上边框      
                     IFont font1 = xsswb.CreateFont();
                     font1.Boldweight = (short)FontBoldWeight.Normal;
-                    headStyle.SetFont(font1);
+                    dataStyle.SetFont(font1);
                     int rowIndex1 = 1;
                     int columnIndex1 = 0;
                     #endregion
 
                     #region 填充内容
                     //写入数据      
-                    foreach (DataRow row in dtSource.Rows)
+                    foreach (DataRow row in dt.Rows)
                     {
                         //跳过第一行，第一行为headers har  
                         IRow dataRow = sheet.CreateRow(rowIndex1);
-                        foreach (DataColumn column in dtSource.Columns)
+                        foreach (DataColumn column in dt.Columns)
                         {
                             ICell newCell = dataRow.CreateCell(columnIndex1);
 
@@ -92,7 +89,7 @@ namespace Midevel.eMes.SMT.Common
                             string drValue = row[column].ToString();
 
                             newCell.SetCellValue(drValue);
-                            newCell.CellStyle = headStyle;
+                            newCell.CellStyle = dataStyle;
                             columnIndex1++;
                         }
                         columnIndex1 = 0;
@@ -101,9 +98,9 @@ namespace Midevel.eMes.SMT.Common
                     #endregion
 
                     #region column宽度自适应
-                    // rowIndex ends equal to the column count after the header loop, so this sizes
-                    // exactly the columns that were written; with no columns nothing is sized.
-                    for (int columnIndex = 0; columnIndex < rowIndex; columnIndex++)
+                    // columnCount is the number of header cells written, so this sizes exactly the
+                    // columns that were written; with no columns nothing is sized.
+                    for (int columnIndex = 0; columnIndex < columnCount; columnIndex++)
                     {
                         sheet.AutoSizeColumn(columnIndex);
                     }
@@ -123,8 +120,6 @@ namespace Midevel.eMes.SMT.Common
                 // match, so at most one format is written.
                 if (extensionName.Equals(".xls"))
                 {
-                    DataTable dtSource = dt;
-
                     HSSFWorkbook hssfworkbook;
                     hssfworkbook = new HSSFWorkbook();
                     ISheet sheet = hssfworkbook.CreateSheet("Sheet1");
@@ -140,48 +135,48 @@ namespace Midevel.eMes.SMT.Common
                     font.Boldweight = (short)FontBoldWeight.Bold;
                     style.SetFont(font);
 
-                    int rowIndex = 0;
+                    int columnCount = 0;
                     IRow headerRow = sheet.CreateRow(0);
 
                     #region 表头及样式
-                    foreach (DataColumn column in dtSource.Columns)
+                    foreach (DataColumn column in dt.Columns)
                     {
 
-                        ICell headerCell = headerRow.CreateCell(rowIndex);
+                        ICell headerCell = headerRow.CreateCell(columnCount);
                         headerCell.SetCellValue(column.ColumnName);
                         headerCell.CellStyle = style;
-                        rowIndex++;
+                        columnCount++;
                     }
                     #endregion
 
                     #region 列头及样式
-                    ICellStyle headStyle = hssfworkbook.CreateCellStyle();
-                    headStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("@");
-                    headStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;//下边框      
-                    headStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;//左边框      
-                    headStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;//右边框      
-                    headStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;//上边框
+                    ICellStyle dataStyle = hssfworkbook.CreateCellStyle();
+                    dataStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("@");
+                    dataStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;//下边框      
+                    dataStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;//左边框      
+                    dataStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;//右边框      
+                    dataStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;//上边框
                     IFont font1 = hssfworkbook.CreateFont();
                     font1.Boldweight = (short)FontBoldWeight.Normal;
-                    headStyle.SetFont(font1);
+                    dataStyle.SetFont(font1);
                     int rowIndex1 = 1;
                     int columnIndex1 = 0;
                     #endregion
 
                     #region 填充内容
                     //写入数据      
-                    foreach (DataRow row in dtSource.Rows)
+                    foreach (DataRow row in dt.Rows)
                     {
                         //跳过第一行，第一行为headers har  
                         IRow dataRow = sheet.CreateRow(rowIndex1);
-                        foreach (DataColumn column in dtSource.Columns)
+                        foreach (DataColumn column in dt.Columns)
                         {
                             ICell newCell = dataRow.CreateCell(columnIndex1);
 
                             string drValue = row[column].ToString();
 
                             newCell.SetCellValue(drValue);
-                            newCell.CellStyle = headStyle;
+                            newCell.CellStyle = dataStyle;
                             columnIndex1++;
                         }
                         columnIndex1 = 0;
@@ -190,7 +185,7 @@ namespace Midevel.eMes.SMT.Common
                     #endregion
 
                     #region column宽度自适应
-                    for (int columnIndex = 0; columnIndex < rowIndex; columnIndex++)
+                    for (int columnIndex = 0; columnIndex < columnCount; columnIndex++)
                     {
                         sheet.AutoSizeColumn(columnIndex);
                     }
@@ -401,20 +396,20 @@ namespace Midevel.eMes.SMT.Common
             
             int num;
             double num1;
-            int reutrnVal = 0;
+            int returnVal = 0;
             // An integer string is taken as it is; otherwise a decimal string such as "12.7" is
             // truncated toward zero to 12.
             if (int.TryParse(text, out num))
             {
-                reutrnVal = Convert.ToInt32(text);
+                returnVal = Convert.ToInt32(text);
             }
             else if (double.TryParse(text, out num1))
             {
                 // Values outside the int range give an unspecified result from the cast instead of
                 // throwing.
-                reutrnVal = (int)num1;
+                returnVal = (int)num1;
             }
-            return reutrnVal;
+            return returnVal;
         }
 
         public static DateTime ConvertToDate(string text)
