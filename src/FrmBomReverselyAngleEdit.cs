@@ -15,10 +15,10 @@ namespace EltaRix.BOM
         {
             InitializeComponent();
         }
-        public FrmBomReverselyAngleEdit(string lsid)
+        public FrmBomReverselyAngleEdit(string id)
         {
             InitializeComponent();
-            this._id = lsid;
+            this._id = id;
 
         }
 
